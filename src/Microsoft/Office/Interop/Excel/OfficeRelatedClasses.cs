@@ -82,3 +82,23 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 }
+namespace Microsoft.Office.Interop.Excel
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// This is an embedded Excel enum naming the edges that the Borders indexer selects.
+    /// </summary>
+    [TypeIdentifier("00020813-0000-0000-C000-000000000046", "Microsoft.Office.Interop.Excel.XlBordersIndex")]
+    public enum XlBordersIndex
+    {
+        xlDiagonalDown = 5,
+        xlDiagonalUp = 6,
+        xlEdgeLeft = 7,
+        xlEdgeTop = 8,
+        xlEdgeBottom = 9,
+        xlEdgeRight = 10,
+        xlInsideVertical = 11,
+        xlInsideHorizontal = 12
+    }
+}
