@@ -8,10 +8,10 @@ namespace Microsoft.Office.Interop.Excel
 
     /// <summary>
     /// This is an embedded interop type. The GUID and DispIds must match Excel's own Border
-    /// interface or late-bound calls fail. InterfaceType 2 is a dispatch-only interface.
+    /// interface or late-bound calls fail. InterfaceIsIDispatch makes it a dispatch-only interface.
     /// </summary>
     [TypeIdentifier, Guid("00020854-0000-0000-C000-000000000046")]
-    [ComImport, InterfaceType((short)2)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Border
     {
         /// <summary>
@@ -39,14 +39,14 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>
     /// This is an embedded Excel Borders interface with the GUID Excel registers for it.
     /// </summary>
-    [Guid("00020855-0000-0000-C000-000000000046"), TypeIdentifier, ComImport, InterfaceType((short)2)]
+    [Guid("00020855-0000-0000-C000-000000000046"), TypeIdentifier, ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Borders : IEnumerable
     {
         /// <summary>
         /// The default member, DispId 0, selects one edge by XlBordersIndex.
         /// </summary>
         [IndexerName("_Default"), DispId(0)]
-        Microsoft.Office.Interop.Excel.Border this[[In] XlBordersIndex Index]
+        Border this[[In] XlBordersIndex Index]
         {
             [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -64,7 +64,7 @@ namespace Microsoft.Office.Interop.Excel
     /// This is an embedded Excel Interior interface. Only Color is declared, so only the fill
     /// colour is reachable through this type.
     /// </summary>
-    [TypeIdentifier, ComImport, Guid("00020870-0000-0000-C000-000000000046"), InterfaceType((short)2)]
+    [TypeIdentifier, ComImport, Guid("00020870-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Interior
     {
         /// <summary>
