@@ -50,7 +50,7 @@ namespace ArchiveSerialization
             UInt32 rlen = len;
             // Wide strings take two bytes per character. For example, len 5 gives rlen 5 + 5*1 =
             // 10 bytes, and a single-byte string keeps rlen 5.
-            rlen += (uint)((ulong)rlen * (uint)(1 - shift));
+            rlen += rlen * (uint)(1 - shift);
 
             if (len != 0)
             {
