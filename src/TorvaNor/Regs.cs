@@ -11,9 +11,9 @@ namespace TorvaNor
         public ushort[] regsMap;
 
 
-        public Regs(ushort[] regsMap1)
+        public Regs(ushort[] regsMap)
         {
-            regsMap = regsMap1;
+            this.regsMap = regsMap;
         }
 
         // Helper routine to write register map in correct ModRTU way (high byte first).
