@@ -70,10 +70,10 @@ namespace TorvaNor {
 			} else {
 				this.wRevNo = 0;
 			}
-			short ID_byte_count = 0;
+			short ID_byte_count;
 			archive.Read(out ID_byte_count);
 			archive.Read(out bIDBuf, ID_byte_count);
-			short regs_count = 0;
+			short regs_count;
 			archive.Read(out regs_count);
 			archive.Read(out this.regsMap, nRegCount, true);
 
@@ -85,7 +85,7 @@ namespace TorvaNor {
 				archive.Read(out this.bLinkedTo_PC_switch);
 				archive.Read(out this.numBuddies, 1);
 				if (this.numBuddies[0] > 0) {
-					ushort[] tmpBuddyIDMap = new ushort[this.numBuddies[0] * 2];
+					ushort[] tmpBuddyIDMap;
 					archive.Read(out tmpBuddyIDMap, this.numBuddies[0] * 2, true);
 				}
 
@@ -111,13 +111,13 @@ namespace TorvaNor {
 				}
 
 				if (this.g_iCurBackupSerVer > 4) {
-					ushort flashMapSize = 0;
+					ushort flashMapSize;
 					archive.Read(out flashMapSize);
 					archive.Read(out this.flashMap, flashMapSize, true);
 				}
 
 				if (this.g_iCurBackupSerVer > 6) {
-					ushort map10000Size = 0;
+					ushort map10000Size;
 					archive.Read(out map10000Size);
 					archive.Read(out map10000Size);
 					archive.Read(out this.regsMap10000, map10000Size, true);
